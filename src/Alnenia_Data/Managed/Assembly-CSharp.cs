@@ -361,6 +361,7 @@ public class GarazhMenu : MonoBehaviour
                 }
                 if (Main.ActiveCar10.Equals("true"))
                 {
+                    Gcar10.SetActive(true);
                 }
                 break;
             case 2:
@@ -416,6 +417,7 @@ public class GarazhMenu : MonoBehaviour
                 }
                 if (Main.ActiveCar12.Equals("true"))
                 {
+                    Gcar18.SetActive(true);
                 }
                 break;
             case 6:
