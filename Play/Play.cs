@@ -12,9 +12,8 @@ using Object = UnityEngine.Object;
 
 public static class Play
 {
-	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 	static readonly Type[] City = { typeof(Main), typeof(Dvigateli), typeof(BrinoCity), typeof(Kupicar), typeof(GarazhMenu), typeof(AvtoVokzal), typeof(Avtoshkola), typeof(Sto), typeof(Azsscript), typeof(Spravka), typeof(Reklama) };
-	static readonly Type[] Road = { typeof(Movecar), typeof(ShtrafScript), typeof(Spinoff), typeof(Sosscript), typeof(Optimizator), typeof(Azsscript), typeof(Sto), typeof(Spravka) };
+	static readonly Type[] Road = { typeof(ShtrafScript), typeof(Spinoff), typeof(Sosscript), typeof(Optimizator), typeof(Azsscript), typeof(Sto), typeof(Spravka) };
 	static readonly HashSet<MonoBehaviour> awoken = new HashSet<MonoBehaviour>(), started = new HashSet<MonoBehaviour>();
 
 	public static void Main()
@@ -27,7 +26,6 @@ public static class Play
 		PlayerPrefs.Save();
 	}
 
-	// build index 0 is City, 1..22 Road1..Road22, 23 Loading
 	public static void Load(string name)
 	{
 		foreach (GameObject old in GameObject.scene.ToArray())
@@ -43,17 +41,19 @@ public static class Play
 			GameObject camera = new GameObject("Main Camera");
 			camera.tag = "MainCamera";
 			camera.AddComponent(typeof(Camera));
+			Movecar movecar = (Movecar)camera.AddComponent(typeof(Movecar));
 			foreach (Type script in Road)
-				(script == typeof(Movecar) ? camera : new GameObject(script.Name)).AddComponent(script);
+				new GameObject(script.Name).AddComponent(script);
 			new GameObject("Click audio").AddComponent(typeof(AudioSource));
 			new GameObject("Antiradarsound").AddComponent(typeof(AudioSource));
 			GameObject car = Prefab("car", typeof(WheelJoint2D), typeof(WheelJoint2D), typeof(AudioSource), typeof(CarScript));
 			car.tag = "player";
 			for (int i = 1; i <= 49; i++)
-				typeof(Movecar).GetField("prefcar" + i).SetValue(Script("Movecar"), car);
-			Script("ShtrafScript").GetType().GetField("Minusmoney").SetValue(Script("ShtrafScript"), Prefab("Minusmoney", typeof(Prefabmove)));
-			Script("Spinoff").GetType().GetField("Spinoffmoney").SetValue(Script("Spinoff"), Prefab("Spinoffmoney", typeof(Prefabmove)));
+				typeof(Movecar).GetField("prefcar" + i).SetValue(movecar, car);
+			((ShtrafScript)Script("ShtrafScript")).Minusmoney = Prefab("Minusmoney", typeof(Prefabmove));
+			((Spinoff)Script("Spinoff")).Spinoffmoney = Prefab("Spinoffmoney", typeof(Prefabmove));
 		}
+		// what the scene file would link: an inactive placeholder for each empty public field
 		foreach (MonoBehaviour script in Scripts())
 			foreach (FieldInfo field in script.GetType().GetFields())
 				if (typeof(Object).IsAssignableFrom(field.FieldType) && field.GetValue(script) == null)
@@ -68,7 +68,7 @@ public static class Play
 		Console.WriteLine("scene " + name);
 	}
 
-	// a prefab: kept out of the scene, copied into it by Instantiate
+	// an object kept out of the scene: a prefab that Instantiate copies in, or the other collider of a trigger
 	static GameObject Prefab(string name, params Type[] components)
 	{
 		GameObject prefab = new GameObject(name);
@@ -78,7 +78,7 @@ public static class Play
 		return prefab;
 	}
 
-	static IEnumerable<MonoBehaviour> Scripts()
+	static MonoBehaviour[] Scripts()
 	{
 		return GameObject.scene.Where(o => o && o.activeSelf).SelectMany(o => o.GetComponents<MonoBehaviour>()).ToArray();
 	}
@@ -90,12 +90,12 @@ public static class Play
 
 	static void Call(MonoBehaviour script, string method, params object[] arguments)
 	{
-		MethodInfo found = script ? script.GetType().GetMethod(method, Any) : null;
-		if (found == null)
+		MethodInfo found = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+		if (found == null || !script)
 			return;
 		try
 		{
-			found.Invoke(script, arguments.Length == 0 ? null : arguments);
+			found.Invoke(script, arguments);
 		}
 		catch (TargetInvocationException e)
 		{
@@ -125,74 +125,59 @@ public static class Play
 			Call(script, "Update");
 		foreach (MonoBehaviour script in Scripts())
 			Call(script, "FixedUpdate");
+		// a wheel of radius 0.5 turned by its motor
 		foreach (GameObject o in GameObject.scene.ToArray())
-		{
-			WheelJoint2D wheel = o.GetComponent<WheelJoint2D>();
-			if (wheel != null)
-				o.transform.position += new Vector3(-wheel.motor.motorSpeed * Mathf.PI / 180f * 0.5f * Time.deltaTime, 0f, 0f);
-		}
+			if (o.GetComponent<WheelJoint2D>() != null)
+				o.transform.position += new Vector3(-o.GetComponent<WheelJoint2D>().motor.motorSpeed * Mathf.PI / 180f * 0.5f * Time.deltaTime, 0f, 0f);
 		foreach (Coroutine coroutine in Coroutine.running.ToArray())
 			if (!coroutine.owner || !coroutine.Step(Time.deltaTime))
 				Coroutine.running.Remove(coroutine);
 		LoadAsked();
 	}
 
+	// build index 0 is City, 1..22 Road1..Road22, 23 Loading
 	static void LoadAsked()
 	{
 		while (SceneManager.requested != null)
 		{
 			object asked = SceneManager.requested;
 			SceneManager.requested = null;
-			int index = asked is int ? (int)asked : -1;
-			Load(index == 0 ? "City" : index == 23 ? "Loading" : index > 0 ? "Road" + index : (string)asked);
+			Load(asked is string ? (string)asked : (int)asked == 0 ? "City" : (int)asked == 23 ? "Loading" : "Road" + asked);
 		}
 	}
 
-	// one command line: click <Script>.<Method> [number], frame [n], enter|stay|exit <Script> <tag>, show [<Script>]
+	// click <Script>.<Method> [number], frame [n], enter|stay|exit <Script> <tag>, show [<Script>]
 	public static void Command(string line)
 	{
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0)
 			return;
-		if (words[0] == "frame")
-		{
-			for (int i = words.Length > 1 ? int.Parse(words[1]) : 1; i > 0; i--)
-				Frame();
-			return;
-		}
 		string name = words.Length > 1 ? words[1].Split('.')[0] : null;
 		MonoBehaviour script = name == null ? null : Script(name);
-		if (name != null && !script)
-		{
+		if (words[0] == "frame")
+			for (int i = words.Length > 1 ? int.Parse(words[1]) : 1; i > 0; i--)
+				Frame();
+		else if (name != null && !script)
 			Console.WriteLine("no " + name + " in this scene");
-			return;
-		}
-		switch (words[0])
+		else if (words[0] == "click")
 		{
-			case "click":
-				MethodInfo method = script.GetType().GetMethod(words[1].Substring(name.Length + 1));
-				if (method == null)
-					Console.WriteLine("no " + words[1].Substring(name.Length + 1) + " in " + name);
-				else
-					Call(script, method.Name, method.GetParameters().Select(p => (object)int.Parse(words[2])).ToArray());
-				break;
-			case "enter":
-			case "stay":
-			case "exit":
-				GameObject other = new GameObject(words[2]);
-				other.tag = words[2];
-				GameObject.scene.Remove(other);
-				string trigger = words[0] == "enter" ? "OnTriggerEnter2D" : words[0] == "stay" ? "OnTriggerStay2D" : "OnTriggerExit2D";
-				foreach (MonoBehaviour each in script.gameObject.GetComponents<MonoBehaviour>())
-					Call(each, trigger, other.AddComponent(typeof(Collider2D)));
-				break;
-			case "show":
-				Show(script);
-				break;
-			default:
-				Console.WriteLine("no command " + words[0]);
-				break;
+			MethodInfo method = script.GetType().GetMethod(words[1].Substring(name.Length + 1));
+			if (method == null)
+				Console.WriteLine("no " + words[1].Substring(name.Length + 1) + " in " + name);
+			else
+				Call(script, method.Name, method.GetParameters().Select(p => (object)(words.Length > 2 ? int.Parse(words[2]) : 0)).ToArray());
 		}
+		else if (words[0] == "enter" || words[0] == "stay" || words[0] == "exit")
+		{
+			GameObject other = Prefab(words[2], typeof(Collider2D));
+			other.tag = words[2];
+			foreach (MonoBehaviour each in script.gameObject.GetComponents<MonoBehaviour>())
+				Call(each, words[0] == "enter" ? "OnTriggerEnter2D" : words[0] == "stay" ? "OnTriggerStay2D" : "OnTriggerExit2D", other.GetComponent<Collider2D>());
+		}
+		else if (words[0] == "show")
+			Show(script);
+		else
+			Console.WriteLine("no command " + words[0]);
 		LoadAsked();
 	}
 
