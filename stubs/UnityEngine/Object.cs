@@ -34,19 +34,16 @@ namespace UnityEngine
 			return copy as T;
 		}
 
+		// takes a GameObject out of the scene
 		public static void Destroy(Object obj)
 		{
-			if (!obj)
+			GameObject gameObject = obj as GameObject;
+			if (!gameObject)
 				return;
-			obj.destroyed = true;
-			if (obj is GameObject gameObject)
-			{
-				GameObject.scene.Remove(gameObject);
-				foreach (Component component in gameObject.components)
-					component.destroyed = true;
-			}
-			else
-				((Component)obj).gameObject.components.Remove((Component)obj);
+			GameObject.scene.Remove(gameObject);
+			gameObject.destroyed = true;
+			foreach (Component component in gameObject.components)
+				component.destroyed = true;
 		}
 	}
 
