@@ -30,6 +30,7 @@ public class StartTests
 		string saved = File.ReadAllText(Path.Combine(folder, "playerprefs.txt"));
 		Assert.Contains("money=2000\n", saved);
 		Assert.Contains("actg=1\n", saved);
+		Directory.Delete(folder, true);
 	}
 
 	[Fact]
@@ -42,5 +43,6 @@ public class StartTests
 		Assert.Contains("BBoughtAntiradar", output);
 		Assert.Contains("Hazarback", output);
 		Assert.Contains("\nfuel = 299.", output);
+		Directory.Delete(folder, true);
 	}
 }
