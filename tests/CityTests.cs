@@ -31,6 +31,8 @@ public class CityTests : Game
 		Assert.Equal("eng", PlayerPrefs.GetString("language"));
 		Assert.True(Active("eng") && Active("PanelinfoEng") && Active("Avtosalon") && Active("AvtoServise"));
 		Assert.False(Active("rus") || Active("PanelinfoRus") || Active("AvtosalonRus") || Active("AvtoServiseRus"));
+		Run("click BrinoCity.CloseSpravka");
+		Assert.False(Active("PanelinfoEng"));
 	}
 
 	[Theory]
@@ -51,10 +53,6 @@ public class CityTests : Game
 		Run("click BrinoCity." + close);
 		Assert.False(Active(panel));
 		Assert.True(Active("Hazar"));
-		Run("click BrinoCity.ShowSpravka");
-		Assert.True(Active("PanelinfoEng"));
-		Run("click BrinoCity.CloseSpravka");
-		Assert.False(Active("PanelinfoEng"));
 	}
 
 	[Fact]
