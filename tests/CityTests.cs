@@ -65,6 +65,28 @@ public class CityTests : Game
 		Assert.False(Active("gruz1") || Active("gruz13"));
 		Run("click BrinoCity.CloseZagruzka");
 		Assert.False(Active("YuganStart") || Active("gruz9"));
+		Main.NameCity = "borovsk";
+		Run("click BrinoCity.ShowZagruzka");
+		Assert.True(Active("BorovskStart") && Active("gruz14"));
+		Run("click BrinoCity.CloseZagruzka");
+		Assert.False(Active("BorovskStart") || Active("gruz14"));
+	}
+
+	[Fact]
+	public void Bus_station_closes_with_the_pictures_and_finishes_of_every_city()
+	{
+		Main.NameCity = "yugan";
+		Load("City");
+		Run("click BrinoCity.ShowAvtoVokzal");
+		Assert.True(Active("YuganStartAvt") && Active("BorovskFinish"));
+		Run("click BrinoCity.CloseAvtoVokzal");
+		Assert.False(Active("YuganStartAvt") || Active("BorovskFinish"));
+		Main.NameCity = "borovsk";
+		Run("click BrinoCity.ShowAvtoVokzal");
+		Assert.True(Active("BorovskStartAvt"));
+		Run("click BrinoCity.CloseAvtoVokzal");
+		Assert.False(Active("BorovskStartAvt"));
+		Assert.True(Active("Borovsk"));
 	}
 
 	[Fact]
@@ -85,6 +107,12 @@ public class CityTests : Game
 		Run("click Kupicar.CloseAllpanelSalon");
 		Assert.False(Active("Mashini") || Active("Pcar2"));
 		Assert.True(Active("Vibor"));
+		Main.Actg = 1;
+		Main.ActiveCar1 = "false";
+		Main.Money = 10000;
+		Run("click Kupicar.CatAShow", "click Kupicar.BuyCar");
+		Assert.Equal(0, Main.Money);
+		Assert.Equal("true", Main.ActiveCar1);
 	}
 
 	[Fact]
@@ -132,19 +160,19 @@ public class CityTests : Game
 	}
 
 	[Fact]
-	public void Selling_refunds_the_first_car_whole_the_others_half_and_leaves_no_car()
+	public void Selling_refunds_half_the_price_and_leaves_no_car()
 	{
 		Main.Money = 0;
 		Main.ActiveCar1 = "true";
 		Main.ActiveCar2 = "true";
 		Load("City");
 		Run("click GarazhMenu.ChangeCar 1", "click GarazhMenu.SellCar", "frame");
-		Assert.Equal(10000, Main.Money);
+		Assert.Equal(10000 / 2, Main.Money);
 		Assert.Equal(0, Main.CarNumber);
 		Assert.Equal("false", Main.ActiveCar1);
 		Assert.False(Active("Gcar1") || Active("Icar1(Clone)"));
 		Run("click GarazhMenu.ChangeCar 2", "click GarazhMenu.SellCar");
-		Assert.Equal(10000 + 25000 / 2, Main.Money);
+		Assert.Equal(10000 / 2 + 25000 / 2, Main.Money);
 		Assert.Equal("false", Main.ActiveCar2);
 	}
 

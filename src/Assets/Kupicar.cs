@@ -69,6 +69,8 @@ public class Kupicar : MonoBehaviour
 //машины классического шоссе///////////////////////////////////////////////
     public void CatAShow()
     {
+        carname = "car1";
+        price = Main.PriceCar1;
         if(Main.Actg > 0)
         {
             if(Main.ActiveCar1.Equals("true"))

@@ -131,12 +131,14 @@ public class BrinoCity : MonoBehaviour
 		KobiFinish.SetActive(false);
 		YuganFinish.SetActive(false);
 		GornozavodskFinish.SetActive(false);
+		BorovskFinish.SetActive(false);
 		
 		BrinoStartAvt.SetActive(false);
 		HazarStartAvt.SetActive(false);
 		KobiStartAvt.SetActive(false);
 		YuganStartAvt.SetActive(false);
 		GornozavodskStartAvt.SetActive(false);
+		BorovskStartAvt.SetActive(false);
 		switch (nameCity)
 		{
 		case "brino":
@@ -175,12 +177,14 @@ public class BrinoCity : MonoBehaviour
 		gruz11.SetActive(false);
 		gruz12.SetActive(false);
 		gruz13.SetActive(false);
+		gruz14.SetActive(false);
 		
 		BrinoStart.SetActive(false);
 		HazarStart.SetActive(false);
 		KobiStart.SetActive(false);
 		YuganStart.SetActive(false);
 		GornozavodskStart.SetActive(false);
+		BorovskStart.SetActive(false);
 		switch (nameCity)
 		{
 		case "brino":

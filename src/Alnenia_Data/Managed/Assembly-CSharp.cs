@@ -138,7 +138,7 @@ public class GarazhMenu : MonoBehaviour
         {
             case 1:
                 Main.ActiveCar1 = "false";
-                Main.Money += Main.PriceCar1;
+                Main.Money += Main.PriceCar1 / 2;
                 break;
             case 2:
                 Main.ActiveCar2 = "false";
