@@ -137,10 +137,10 @@ public class Azsscript : MonoBehaviour
 		switch (Main.CarNumber)
 		{
 		case 0:
-			AI80.SetActive(value: false);
-			AI92.SetActive(value: false);
-			AI98.SetActive(value: false);
-			AIDT.SetActive(value: false);
+			AI80.SetActive(false);
+			AI92.SetActive(false);
+			AI98.SetActive(false);
+			AIDT.SetActive(false);
 			break;
 		case 1:
 		case 8:
@@ -153,31 +153,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -192,31 +192,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -228,31 +228,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -267,31 +267,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -305,31 +305,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -343,31 +343,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -381,31 +381,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -421,31 +421,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -461,31 +461,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -502,31 +502,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -541,31 +541,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -577,31 +577,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -613,31 +613,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -649,31 +649,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -685,31 +685,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -721,31 +721,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -757,31 +757,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -793,31 +793,31 @@ public class Azsscript : MonoBehaviour
 			{
 			case "AI80":
 				price = Dvigateli.Pricetoplivo80;
-				AI80.SetActive(value: true);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(true);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI92":
 				price = Dvigateli.Pricetoplivo92;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: true);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(true);
+				AI98.SetActive(false);
+				AIDT.SetActive(false);
 				break;
 			case "AI98":
 				price = Dvigateli.Pricetoplivo98;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: true);
-				AIDT.SetActive(value: false);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(true);
+				AIDT.SetActive(false);
 				break;
 			case "Dizel":
 				price = Dvigateli.PricetoplivoDT;
-				AI80.SetActive(value: false);
-				AI92.SetActive(value: false);
-				AI98.SetActive(value: false);
-				AIDT.SetActive(value: true);
+				AI80.SetActive(false);
+				AI92.SetActive(false);
+				AI98.SetActive(false);
+				AIDT.SetActive(true);
 				break;
 			}
 			break;
@@ -837,7 +837,7 @@ public class Azsscript : MonoBehaviour
 				pokupaem = false;
 			}
 		}
-		fuelstrelka.transform.rotation = Quaternion.Lerp(base.transform.rotation, Quaternion.Euler(0f, 0f, fuel / maxfuel * -102f), 5f);
+		fuelstrelka.transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.Euler(0f, 0f, fuel / maxfuel * -102f), 5f);
 		SetNewParams();
 		litritext.text = litri + "L";
 		dengitext.text = dengi + "R";
