@@ -19,7 +19,7 @@ public class ShtrafScript : MonoBehaviour {
 			Main.Money -= 500;
 			i++;
 			GameObject.Find ("Click audio").GetComponent<AudioSource> ().Play ();
-			prefantimoney = Instantiate (Minusmoney, transform.position, Quaternion.identity) as GameObject;
+			prefantimoney = Instantiate (Minusmoney, transform.position, Quaternion.identity);
 		}
 	}
 	

@@ -39,7 +39,7 @@ public class Spinoff : MonoBehaviour {
 		public void TakeMoney()
 		{
 			Main.Money += 500;
-			prefantimoney = Instantiate (Spinoffmoney, transform.position, Quaternion.identity) as GameObject;
+			prefantimoney = Instantiate (Spinoffmoney, transform.position, Quaternion.identity);
 		}
 
 		public void ClosePanel()
