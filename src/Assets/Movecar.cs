@@ -1210,7 +1210,7 @@ public class Movecar : MonoBehaviour
 				kolodkiResCurr -= (prefcarclon.transform.position.x - curpos.x) / 3.807f;
 				if (kolodkiResCurr < 1000f)
 				{
-					brakeForce -= -(-(prefcarclon.transform.position.x - curpos.x) / 3.807f) * brakeForce * 0.8f / 1000f;
+					brakeForce -= (prefcarclon.transform.position.x - curpos.x) / 3.807f * brakeForce * 0.8f / 1000f;
 				}
 
 			}
@@ -1277,8 +1277,8 @@ public class Movecar : MonoBehaviour
 
 		if (target)
         {
-            Vector3 point = GetComponent<Camera>().WorldToViewportPoint(new Vector3(target.position.x, target.position.y, target.position.z));
-            Vector3 delta = new Vector3(target.position.x, target.position.y, target.position.z) - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.45f, 0.45f, point.z));
+            Vector3 point = GetComponent<Camera>().WorldToViewportPoint(target.position);
+            Vector3 delta = target.position - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.45f, 0.45f, point.z));
             Vector3 destination = transform.position + delta;
             transform.position = Vector3.SmoothDamp(transform.position, destination, ref velocity, dampTime);
         }
